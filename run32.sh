@@ -15,10 +15,12 @@ runner=()
 if ! /lib/ld-linux-armhf.so.3 --version >/dev/null 2>&1; then
     if ! command -v qemu-arm >/dev/null; then
         apt-get update -qq
-        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq qemu-user >/dev/null
+        DEBIAN_FRONTEND=noninteractive apt-get install -y -qq --no-install-recommends qemu-user >/dev/null
     fi
-    runner=(qemu-arm -L /)
+    # Debian 12's qemu-arm stops on an assertion when the runtime suspends threads for a GC, and
+    # trips over its double-mapped code pages: a 128 MiB gen0 keeps these short runs free of GCs.
+    runner=(env DOTNET_EnableWriteXorExecute=0 DOTNET_GCgen0size=0x8000000 qemu-arm -L /)
 fi
-dotnet build "$project" -v q -nologo -clp:NoSummary
+dotnet build "$project" -v q -nologo
 name=$(basename "$project"/*.csproj .csproj)
 exec "${runner[@]}" "$project/bin/Debug/net8.0/linux-arm/$name" "$@"

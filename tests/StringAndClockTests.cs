@@ -16,8 +16,10 @@ public unsafe class StringAndClockTests {
         Xunit.Assert.Equal("abce", Module1.qqe(str));
         Module1.InsertString(str, 2, Native.Wide("-inserted, too long for inline-"));
         Xunit.Assert.Equal("ab-inserted, too long for inline-ce", Module1.qqe(str));
-        Xunit.Assert.Equal(35, *(int*)((nint)str + 16));
-        Xunit.Assert.Throws<System.ArgumentOutOfRangeException>(() => { Module1.InsertString(str, 36, Native.Wide("x")); });
+        Module1.InsertString(str, 35, Native.Wide("!"));
+        Xunit.Assert.Equal("ab-inserted, too long for inline-ce!", Module1.qqe(str));
+        Xunit.Assert.Equal(36, *(int*)((nint)str + 16));
+        Xunit.Assert.Throws<System.ArgumentOutOfRangeException>(() => { Module1.InsertString(str, 37, Native.Wide("x")); });
     }
 
     [Xunit.Fact]

@@ -76,6 +76,7 @@ public unsafe class VectorTests {
         }
         Xunit.Assert.Equal(new double[] { 0, 1.5, 3, 4.5, 6, 7.5, 9, 10.5, 12, 13.5 }, new System.Span<double>(*(double**)vector, 10).ToArray());
         Xunit.Assert.True(*(double**)vector + 10 == *(double**)((nint)vector + 4));
+        Xunit.Assert.True(*(double**)vector + 13 == *(double**)((nint)vector + 8));
         Module1.TidyDoubleVector(vector);
         Xunit.Assert.True(Native.Holds(vector, 12, (byte)0));
     }
