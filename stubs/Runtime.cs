@@ -109,19 +109,19 @@ internal partial class Module1 {
     /// </summary>
     private static unsafe void* GrowVector(void* vector, uint where, void* value, uint elementSize) {
         byte* first = *(byte**)vector;
-        uint size = (uint)(*(byte**)((nint)vector + 4) - first);
+        uint used = (uint)(*(byte**)((nint)vector + 4) - first);
         uint capacity = (uint)(*(byte**)((nint)vector + 8) - first) / elementSize;
-        uint grown = System.Math.Max(capacity + capacity / 2, size / elementSize + 1);
+        uint grown = System.Math.Max(capacity + capacity / 2, used / elementSize + 1);
         byte* storage = (byte*)@new(grown * elementSize);
         uint before = (uint)((byte*)where - first);
         System.Buffer.MemoryCopy(first, storage, before, before);
         System.Buffer.MemoryCopy(value, storage + before, elementSize, elementSize);
-        System.Buffer.MemoryCopy(first + before, storage + before + elementSize, size - before, size - before);
+        System.Buffer.MemoryCopy(first + before, storage + before + elementSize, used - before, used - before);
         if (first != null) {
             delete(first, capacity * elementSize);
         }
         *(byte**)vector = storage;
-        *(byte**)((nint)vector + 4) = storage + size + elementSize;
+        *(byte**)((nint)vector + 4) = storage + used + elementSize;
         *(byte**)((nint)vector + 8) = storage + grown * elementSize;
         return storage + before;
     }
