@@ -1,6 +1,6 @@
 // Stand-ins for the functions of Microsoft's C/C++ runtime that src/Module1.cs calls: heap blocks,
 // exit registration, the time functions, the error categories and the std::vector and
-// std::basic_string members, working on the 32-bit layouts of ../shared/gaps.md.
+// std::basic_string members, working on their 32-bit layouts.
 internal partial class Module1 {
     private static readonly nint genericCategory = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);
     private static readonly nint systemCategory = System.Runtime.InteropServices.Marshal.AllocHGlobal(4);

@@ -1,5 +1,5 @@
 /// <summary>
-/// Native memory laid out as the 32-bit native caller lays it out (../shared/gaps.md).
+/// Native memory laid out as the 32-bit native caller lays it out.
 /// </summary>
 internal static unsafe class Native {
     internal static void* Zeroed(int size) {
