@@ -24,20 +24,13 @@ internal partial class Module1 {
     /// </summary>
     internal static unsafe Simbox.ClientCpp.Result LoadScenario(std.hq* folderCpp, sbyte** bufferCpp, int* size) {
         byte[] scenario = null;
-        string text = qqg(folderCpp);
-        scenario = null;
-        Simbox.Client.Result result = Simbox.Client.SimboxManager.LoadScenario(text, ref scenario);
+        Simbox.Client.Result result = Simbox.Client.SimboxManager.LoadScenario(qqg(folderCpp), ref scenario);
         if (result == Simbox.Client.Result.Ok) {
-            // The byte count is written through size first, because the copy below reads its
-            // length back from size.
-            int num = scenario.Length;
-            *size = num;
+            *size = scenario.Length;
             // The buffer comes from rli with the scenario length; native code owns it afterwards
             // and is expected to release it, for example through FreeBuffer.
-            void* ptr = rli((uint)num);
-            *(int*)bufferCpp = (int)ptr;
-            System.IntPtr ptr2 = new System.IntPtr(ptr);
-            System.Runtime.InteropServices.Marshal.Copy(scenario, 0, ptr2, *size);
+            *bufferCpp = (sbyte*)rli((uint)scenario.Length);
+            System.Runtime.InteropServices.Marshal.Copy(scenario, 0, (nint)(*bufferCpp), scenario.Length);
         }
         return (Simbox.ClientCpp.Result)result;
     }
@@ -51,15 +44,14 @@ internal partial class Module1 {
         return (Simbox.ClientCpp.Result)Simbox.Client.SimboxManager.CheckLicense(qqe(fileCpp));
     }
     internal static unsafe void InitDeviceId(std.gx* productNameCpp, double productVersion) {
-        Simbox.Client.SimboxManager.InitDeviceId(qqd(productNameCpp, (uint)0), productVersion);
+        Simbox.Client.SimboxManager.InitDeviceId(qqd(productNameCpp, 0), productVersion);
     }
     /// <summary>
     /// Releases memory with Marshal.FreeHGlobal, so it must only get pointers that came from an
     /// HGlobal allocation; passing anything else corrupts the process heap.
     /// </summary>
     internal static unsafe void FreeBuffer(byte* bufferCpp) {
-        System.IntPtr ptr = new System.IntPtr(bufferCpp);
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)bufferCpp);
     }
     internal static void SyncAbort() {
         Simbox.Client.SimboxManager.SyncAbort();
@@ -195,7 +187,7 @@ internal partial class Module1 {
     /// </summary>
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool StringBitmapMatch(std.cpc* bitmap, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
-        return ((_Ch < 256 && *((byte*)bitmap + _Ch) != 0) ? true : false);
+        return _Ch < 256 && *((byte*)bitmap + _Ch) != 0;
     }
     /// <summary>
     /// Marks every character in [_First, _Last) in the 256-entry table. It returns false at the
@@ -547,7 +539,7 @@ internal partial class Module1 {
     }
     [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
     internal static unsafe bool SentryIsOk(std.kz.sentry* sentry) {
-        return ((*(byte*)((nint)sentry + 4) != 0) ? true : false);
+        return *(byte*)((nint)sentry + 4) != 0;
     }
     internal static unsafe uint TraitsFindChar(char* _Haystack, uint _Hay_size, uint _Start_at, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
         if (_Start_at < _Hay_size) {
@@ -608,19 +600,17 @@ internal partial class Module1 {
     /// length of zero.
     /// </summary>
     internal static unsafe void MarshalString(string s, std.gx* os) {
-        sbyte* ptr = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s).ToPointer();
-        sbyte* ptr2 = ptr;
-        if (*ptr != 0) {
+        sbyte* copy = (sbyte*)System.Runtime.InteropServices.Marshal.StringToHGlobalAnsi(s).ToPointer();
+        sbyte* end = copy;
+        if (*copy != 0) {
             do {
-                ptr2++;
-            } while (*ptr2 != 0);
+                end++;
+            } while (*end != 0);
         }
-        int aCharArrayLength = (int)(ptr2 - ptr);
-        hnd(os, ptr, (uint)aCharArrayLength);
-        System.IntPtr ptr3 = new System.IntPtr(ptr);
+        hnd(os, copy, (uint)(end - copy));
         // The copy is freed after hnd has taken its characters; freeing it earlier would leave hnd
         // reading released memory.
-        System.Runtime.InteropServices.Marshal.FreeHGlobal(ptr3);
+        System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)copy);
     }
     internal static unsafe void PushBackDouble(std.bkq* vector, double* _Val) {
         rbx(vector, _Val);
