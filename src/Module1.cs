@@ -107,11 +107,11 @@ internal partial class Module1 {
     /// reallocating path qsr is taken with the current last pointer.
     /// </summary>
     internal static unsafe void PushBackString(std.apu* vector, std.hq* _Val) {
-        uint num = (uint)(*(int*)((nint)vector + 4));
-        if ((int)num != *(int*)((nint)vector + 8)) {
+        uint last = (uint)(*(int*)((nint)vector + 4));
+        if ((int)last != *(int*)((nint)vector + 8)) {
             qsq(vector, _Val);
         } else {
-            qsr(vector, num, _Val);
+            qsr(vector, last, _Val);
         }
     }
     internal static unsafe std.cpa* GetScenarioAllocator(std.coz* vector) {
@@ -138,16 +138,15 @@ internal partial class Module1 {
     /// Either way it returns the new element.
     /// </summary>
     internal static unsafe Simbox.ClientCpp.ScenarioInfo* EmplaceBackScenario(std.coz* vector, Simbox.ClientCpp.ScenarioInfo* value) {
-        std.coz* _Loc = (std.coz*)((nint)vector + 4);
-        uint num = (uint)(*(int*)_Loc);
-        if ((int)num != *(int*)((nint)vector + 8)) {
-            Simbox.ClientCpp.ScenarioInfo** pointer = (Simbox.ClientCpp.ScenarioInfo**)_Loc;
-            qqm(*pointer, value);
-            Simbox.ClientCpp.ScenarioInfo* result = *pointer;
-            *pointer = (Simbox.ClientCpp.ScenarioInfo*)((nint)(*pointer) + 152);
+        Simbox.ClientCpp.ScenarioInfo** lastLocation = (Simbox.ClientCpp.ScenarioInfo**)((nint)vector + 4);
+        uint last = (uint)(*lastLocation);
+        if ((int)last != *(int*)((nint)vector + 8)) {
+            qqm(*lastLocation, value);
+            Simbox.ClientCpp.ScenarioInfo* result = *lastLocation;
+            *lastLocation = (Simbox.ClientCpp.ScenarioInfo*)((nint)(*lastLocation) + 152);
             return result;
         }
-        return qsn(vector, num, value);
+        return qsn(vector, last, value);
     }
     internal static unsafe std.cpa* ForwardScenarioAllocator(std.cpa* _Arg) {
         return _Arg;
@@ -174,8 +173,8 @@ internal partial class Module1 {
         return pair;
     }
     internal static unsafe std.hq* EmplaceBackString(std.apu* vector, std.hq* _Val) {
-        uint num = (uint)(*(int*)((nint)vector + 4));
-        return (((int)num == *(int*)((nint)vector + 8)) ? qsr(vector, num, _Val) : qsq(vector, _Val));
+        uint last = (uint)(*(int*)((nint)vector + 4));
+        return (((int)last == *(int*)((nint)vector + 8)) ? qsr(vector, last, _Val) : qsq(vector, _Val));
     }
     [System.Runtime.CompilerServices.SpecialName]
     internal static unsafe std.cpa* ConstructScenarioAllocator(std.cpa* allocator, std.cpa* other) {
@@ -261,26 +260,26 @@ internal partial class Module1 {
     }
     /// <summary>
     /// The growth policy adds half of the current capacity, capped at the maximum, and the result
-    /// is never less than _Newsize. Example: with a capacity of 10, num2 is 5, so the result is 15,
+    /// is never less than _Newsize. Example: with a capacity of 10, half is 5, so the result is 15,
     /// or _Newsize if that is larger.
     /// </summary>
     internal static unsafe uint CalculateScenarioGrowth(std.coz* vector, uint _Newsize) {
-        uint num = (uint)((*(int*)((nint)vector + 8) - *(int*)vector) / 152);
-        uint num2 = num >> 1;
-        // This is written as a subtraction so that num + num2 cannot overflow. 28256363 is the
+        uint capacity = (uint)((*(int*)((nint)vector + 8) - *(int*)vector) / 152);
+        uint half = capacity >> 1;
+        // This is written as a subtraction so that capacity + half cannot overflow. 28256363 is the
         // largest count whose byte size, count × 152, still fits the allocation limit.
-        if (num > 28256363 - num2) {
+        if (capacity > 28256363 - half) {
             return 28256363u;
         }
-        uint num3 = num2 + num;
-        return (uint)((num3 >= _Newsize) ? num3 : _Newsize);
+        uint grown = half + capacity;
+        return (grown >= _Newsize) ? grown : _Newsize;
     }
     internal static unsafe uint ScenarioVectorMaxSize(std.coz* vector) {
         return 28256363u;
     }
     internal static unsafe char* CharTraitsFind(char* _First, uint _Count, char* _Ch) {
         char* ptr = _First;
-        for (uint num = _Count; num > 0; num--) {
+        for (uint remaining = _Count; remaining > 0; remaining--) {
             if (*ptr == *_Ch) {
                 return ptr;
             }
@@ -350,12 +349,12 @@ internal partial class Module1 {
         if (_Count > 28256363) {
             hyq();
         }
-        uint num = _Count * 152;
+        uint bytes = _Count * 152;
         void* result;
-        if (num >= 4096) {
-            result = hyr(num);
-        } else if (num != 0) {
-            result = @new(num);
+        if (bytes >= 4096) {
+            result = hyr(bytes);
+        } else if (bytes != 0) {
+            result = @new(bytes);
         } else {
             result = null;
         }
@@ -457,10 +456,10 @@ internal partial class Module1 {
         }
         NetDataLib.ClientWarningManager.get().reportWarning(aWarningId, new string(value));
     }
-    internal static unsafe void ReportWarning(ClientWarningManager* self, ClientWarningManager.warning_enum aWarningId, std.hq* msg) {
-        char* value = (char*)msg;
-        if ((uint)(*(int*)((nint)msg + 20)) > 7u) {
-            value = *(char**)msg;
+    internal static unsafe void ReportWarning(ClientWarningManager* self, ClientWarningManager.warning_enum aWarningId, std.hq* aMsg) {
+        char* value = (char*)aMsg;
+        if ((uint)(*(int*)((nint)aMsg + 20)) > 7u) {
+            value = *(char**)aMsg;
         }
         NetDataLib.ClientWarningManager.get().reportWarning(aWarningId, new string(value));
     }
@@ -519,20 +518,20 @@ internal partial class Module1 {
     /// there is no match.
     /// </summary>
     internal static unsafe uint FindCharInString(std.hq* str, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch, uint _Off) {
-        char* ptr = (char*)str;
+        char* chars = (char*)str;
         if ((uint)(*(int*)((nint)str + 20)) > 7u) {
-            ptr = *(char**)str;
+            chars = *(char**)str;
         }
-        uint num = (uint)(*(int*)((nint)str + 16));
-        if (_Off < num) {
-            uint num2 = num - _Off;
-            char* ptr2 = ptr + _Off;
-            while (num2 > 0) {
-                if (*ptr2 == _Ch) {
-                    return (uint)(ptr2 - ptr);
+        uint size = (uint)(*(int*)((nint)str + 16));
+        if (_Off < size) {
+            uint remaining = size - _Off;
+            char* ptr = chars + _Off;
+            while (remaining > 0) {
+                if (*ptr == _Ch) {
+                    return (uint)(ptr - chars);
                 }
-                ptr2++;
-                num2--;
+                ptr++;
+                remaining--;
             }
         }
         return uint.MaxValue;
@@ -543,14 +542,14 @@ internal partial class Module1 {
     }
     internal static unsafe uint TraitsFindChar(char* _Haystack, uint _Hay_size, uint _Start_at, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U2)] char _Ch) {
         if (_Start_at < _Hay_size) {
-            uint num = _Hay_size - _Start_at;
+            uint remaining = _Hay_size - _Start_at;
             char* ptr = _Haystack + _Start_at;
-            while (num > 0) {
+            while (remaining > 0) {
                 if (*ptr == _Ch) {
                     return (uint)(ptr - _Haystack);
                 }
                 ptr++;
-                num--;
+                remaining--;
             }
         }
         return uint.MaxValue;
@@ -735,15 +734,14 @@ internal partial class Module1 {
     /// copies the value in place and last advances.
     /// </summary>
     internal static unsafe std.gx* EmplaceBackNarrowString(std.aqy* vector, std.gx* value) {
-        std.aqy* lastLocation = (std.aqy*)((nint)vector + 4);
-        uint num = (uint)(*(int*)lastLocation);
-        if ((int)num == *(int*)((nint)vector + 8)) {
-            return rcz(vector, num, value);
+        std.gx** lastLocation = (std.gx**)((nint)vector + 4);
+        uint last = (uint)(*lastLocation);
+        if ((int)last == *(int*)((nint)vector + 8)) {
+            return rcz(vector, last, value);
         }
-        std.gx** obj = (std.gx**)lastLocation;
-        hmj(*obj, value);
-        std.gx* result = *obj;
-        *obj = (std.gx*)((nint)result + 24);
+        hmj(*lastLocation, value);
+        std.gx* result = *lastLocation;
+        *lastLocation = (std.gx*)((nint)result + 24);
         return result;
     }
     internal static unsafe std.ato* ForwardNarrowStringAllocator(std.ato* _Arg) {
@@ -780,9 +778,9 @@ internal partial class Module1 {
     /// The storage is released only when its first pointer is non-null.
     /// </summary>
     internal static unsafe void FreeEcgInfoStorage(std.csf* storage) {
-        uint num = (uint)(*(int*)storage);
-        if (num != 0) {
-            rbp(num);
+        uint first = (uint)(*(int*)storage);
+        if (first != 0) {
+            rbp(first);
         }
     }
     internal static unsafe std.bpn* ConstructDoubleVectorData(std.bpn* data, double* _First, double* _Last, double* _End) {
